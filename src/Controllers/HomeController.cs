@@ -1,0 +1,17 @@
+using System;
+using System.Web;
+using System.Web.Mvc;
+
+namespace HuntSmart.Controllers
+{
+    public class HomeController : Controller
+    {
+        public ActionResult Index()
+        {
+            ViewBag.Title = "Home Page";
+
+            return View();
+        }
+
+    }
+}

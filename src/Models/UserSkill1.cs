@@ -1,0 +1,12 @@
+namespace HuntSmart.Models
+{
+    public partial class UserSkill1
+    {
+        public int UserSkill_Id { get; set; }
+        public int UserSkill_UserId { get; set; }
+        public int UseeSkill_SkillId { get; set; }
+    
+        public virtual Skill Skill { get; set; }
+        public virtual User User { get; set; }
+    }
+}
