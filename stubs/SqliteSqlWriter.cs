@@ -37,7 +37,7 @@ namespace HuntSmart.Stubs
             var update = tree as DbUpdateCommandTree;
             if (update != null)
                 return "UPDATE " + target + " SET " + Join(update.SetClauses.Cast<DbSetClause>().Select(c => Sql(c.Property) + " = " + Sql(c.Value)))
-                    + " WHERE " + Sql(update.Predicate) + Returning(update.Returning);
+                    + " WHERE " + Sql(update.Predicate);
             return "DELETE FROM " + target + " WHERE " + Sql(((DbDeleteCommandTree)tree).Predicate);
         }
 

@@ -1,4 +1,3 @@
--- The HuntSmartEntities1 schema for SQLite.
 CREATE TABLE Users (User_Id integer PRIMARY KEY, User_FirstName text, User_LastName text, User_Email text, User_EmailVerifStatus bit, User_Password text, User_Description text, User_ContactNo text, User_Gender text, User_DOB text, User_Dp text, User_CoverPhoto text, User_AccountCreationDate text, User_EmailPrivacyStatus bit, User_ContactNoPrivacyStatus bit, User_DOBPrivacyStatus bit, User_NamePrivacyStatus bit);
 CREATE TABLE Reviews (Review_Id integer PRIMARY KEY, Review_UserId int, Review_CompanyId int, Review_Time datetime, Review_UserPrivacyStatus bit, Review_CRating real, Review_Feedback text);
 CREATE TABLE Experiences (Exp_Id integer PRIMARY KEY, Exp_UserId int, Exp_CompanyId int, Exp_Designation text, Exp_StartDate datetime, Exp_EndDate datetime);

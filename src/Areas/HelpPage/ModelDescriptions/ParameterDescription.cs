@@ -5,7 +5,6 @@ using System.Web.Http.Description;
 
 namespace HuntSmart.Areas.HelpPage.ModelDescriptions
 {
-    /// <summary>A parameter of an API; a complex type bound from the URI shows as its properties.</summary>
     public class ParameterDescription
     {
         public string Name { get; set; }
