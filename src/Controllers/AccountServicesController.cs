@@ -6,6 +6,7 @@ using System.Web.Http;
 using System.Data.Entity;
 using System.Data;
 using Newtonsoft;
+using static BCrypt.Net.BCrypt;
 
 namespace HuntSmart.Controllers
 {
@@ -24,8 +25,8 @@ namespace HuntSmart.Controllers
                 String lName = u.User_LastName;
                 String email = u.User_Email;
                 String password = u.User_Password;
-                String gender = u.User_Gender.ToString();
-                String dob = u.User_DOB.ToString();
+                String gender = u.User_Gender;
+                String dob = u.User_DOB;
                 String date = DateTime.Now.ToString();
 
 
@@ -38,7 +39,7 @@ namespace HuntSmart.Controllers
                 u1.User_FirstName = fName;
                 u1.User_LastName = lName;
                 u1.User_Email = email;
-                u1.User_Password = password;
+                u1.User_Password = HashPassword(password ?? "");
                 u1.User_Gender = gender;
                 u1.User_DOB = dob;
                 u1.User_EmailVerifStatus = emailVerif;
@@ -60,7 +61,7 @@ namespace HuntSmart.Controllers
         [AcceptVerbs("GET", "POST")]
         public bool PutRegister([FromBody] User u)
         {
-            User u1 = db.Users.Find(u.User_Id);
+            User u1 = u == null ? null : db.Users.Find(u.User_Id);
 
             if (u1 != null)
             {
@@ -69,8 +70,8 @@ namespace HuntSmart.Controllers
                 String lName = u.User_LastName;
                 String email = u.User_Email;
                 String password = u.User_Password;
-                String gender = u.User_Gender.ToString();
-                String dob = u.User_DOB.ToString();
+                String gender = u.User_Gender;
+                String dob = u.User_DOB;
                 Boolean evs = u.User_EmailVerifStatus;
                 Boolean emailPrivacy = u.User_EmailPrivacyStatus;
 
@@ -83,7 +84,7 @@ namespace HuntSmart.Controllers
                 u1.User_FirstName = fName;
                 u1.User_LastName = lName;
                 u1.User_Email = email;
-                u1.User_Password = password;
+                u1.User_Password = HashPassword(password ?? "");
                 u1.User_Gender = gender;
                 u1.User_DOB = dob;
                 u1.User_EmailVerifStatus = evs;
@@ -104,7 +105,7 @@ namespace HuntSmart.Controllers
         [AcceptVerbs("GET", "POST")]
         public User Login(String email, String password)
         {
-            User u = db.Users.Where(x => x.User_Email == email && x.User_Password == password && x.User_EmailVerifStatus== true).FirstOrDefault();
+            User u = db.Users.Where(x => x.User_Email == email && x.User_EmailVerifStatus== true).AsEnumerable().FirstOrDefault(x => Verify(password ?? "", x.User_Password));
             if (u!=null)
             {
                 return u;

@@ -43,5 +43,7 @@ namespace HuntSmart.Models
         public virtual ICollection<Review> Reviews { get; set; }
         public virtual UserSkill UserSkill { get; set; }
         public virtual ICollection<UserSkill1> UserSkills { get; set; }
+
+        public bool ShouldSerializeUser_Password() { return false; }
     }
 }

@@ -20,6 +20,7 @@ namespace HuntSmart.Tests
             Assert.True((bool)Ann());
             var user = db.Users.Single();
             Assert.False(user.User_EmailVerifStatus);
+            Assert.NotEqual("pw", user.User_Password);
             Assert.NotEmpty(user.User_AccountCreationDate);
         }
 
@@ -38,7 +39,9 @@ namespace HuntSmart.Tests
             Ann();
             Assert.Equal(JTokenType.Null, Call("AccountServices/Login?email=a@b.c&password=pw").Type);
             Ann(1, true);
-            Assert.Equal(1, (int)Call("AccountServices/Login?email=a@b.c&password=pw")["User_Id"]);
+            var user = Call("AccountServices/Login?email=a@b.c&password=pw");
+            Assert.Equal(1, (int)user["User_Id"]);
+            Assert.Null(user["User_Password"]);
             Assert.Equal(JTokenType.Null, Call("AccountServices/Login?email=a@b.c&password=no").Type);
         }
 
