@@ -21,33 +21,18 @@ namespace HuntSmart.Controllers
 
             if (u != null)
             {
-                String fName = u.User_FirstName;
-                String lName = u.User_LastName;
-                String email = u.User_Email;
-                String password = u.User_Password;
-                String gender = u.User_Gender;
-                String dob = u.User_DOB;
-                String date = DateTime.Now.ToString();
-
-
-                Boolean emailVerif = false;
-                Boolean emailPrivacy = false;
-                Boolean contactNo = false;
-                Boolean name = false;
-                Boolean dOB = false;
-         
-                u1.User_FirstName = fName;
-                u1.User_LastName = lName;
-                u1.User_Email = email;
-                u1.User_Password = HashPassword(password ?? "");
-                u1.User_Gender = gender;
-                u1.User_DOB = dob;
-                u1.User_EmailVerifStatus = emailVerif;
-                u1.User_EmailPrivacyStatus = emailPrivacy;
-                u1.User_ContactNoPrivacyStatus = contactNo;
-                u1.User_NamePrivacyStatus = name;
-                u1.User_DOBPrivacyStatus = dOB;
-                u1.User_AccountCreationDate = date;
+                u1.User_FirstName = u.User_FirstName;
+                u1.User_LastName = u.User_LastName;
+                u1.User_Email = u.User_Email;
+                u1.User_Password = HashPassword(u.User_Password ?? "");
+                u1.User_Gender = u.User_Gender;
+                u1.User_DOB = u.User_DOB;
+                u1.User_EmailVerifStatus = false;
+                u1.User_EmailPrivacyStatus = false;
+                u1.User_ContactNoPrivacyStatus = false;
+                u1.User_NamePrivacyStatus = false;
+                u1.User_DOBPrivacyStatus = false;
+                u1.User_AccountCreationDate = DateTime.Now.ToString();
                 
                 db.Users.Add(u1);
                 db.SaveChanges();
@@ -65,33 +50,17 @@ namespace HuntSmart.Controllers
 
             if (u1 != null)
             {
- 
-                String fName = u.User_FirstName;
-                String lName = u.User_LastName;
-                String email = u.User_Email;
-                String password = u.User_Password;
-                String gender = u.User_Gender;
-                String dob = u.User_DOB;
-                Boolean evs = u.User_EmailVerifStatus;
-                Boolean emailPrivacy = u.User_EmailPrivacyStatus;
-
-                Boolean contactNo = u.User_ContactNoPrivacyStatus;
-                Boolean name = u.User_NamePrivacyStatus;
-                Boolean dOB = u.User_DOBPrivacyStatus;
-
-
-
-                u1.User_FirstName = fName;
-                u1.User_LastName = lName;
-                u1.User_Email = email;
-                u1.User_Password = HashPassword(password ?? "");
-                u1.User_Gender = gender;
-                u1.User_DOB = dob;
-                u1.User_EmailVerifStatus = evs;
-                u1.User_EmailPrivacyStatus = emailPrivacy;
-                u1.User_ContactNoPrivacyStatus = contactNo;
-                u1.User_NamePrivacyStatus = name;
-                u1.User_DOBPrivacyStatus = dOB;
+                u1.User_FirstName = u.User_FirstName;
+                u1.User_LastName = u.User_LastName;
+                u1.User_Email = u.User_Email;
+                u1.User_Password = HashPassword(u.User_Password ?? "");
+                u1.User_Gender = u.User_Gender;
+                u1.User_DOB = u.User_DOB;
+                u1.User_EmailVerifStatus = u.User_EmailVerifStatus;
+                u1.User_EmailPrivacyStatus = u.User_EmailPrivacyStatus;
+                u1.User_ContactNoPrivacyStatus = u.User_ContactNoPrivacyStatus;
+                u1.User_NamePrivacyStatus = u.User_NamePrivacyStatus;
+                u1.User_DOBPrivacyStatus = u.User_DOBPrivacyStatus;
 
 
 
@@ -105,12 +74,7 @@ namespace HuntSmart.Controllers
         [AcceptVerbs("GET", "POST")]
         public User Login(String email, String password)
         {
-            User u = db.Users.Where(x => x.User_Email == email && x.User_EmailVerifStatus== true).AsEnumerable().FirstOrDefault(x => Verify(password ?? "", x.User_Password));
-            if (u!=null)
-            {
-                return u;
-            }
-            return null;
+            return db.Users.Where(x => x.User_Email == email && x.User_EmailVerifStatus== true).AsEnumerable().FirstOrDefault(x => Verify(password ?? "", x.User_Password));
         }
     }
 }
